@@ -1,4 +1,3 @@
-using ZalteVex.Utility.Log;
 using System;
 using System.IO;
 using System.Net;

@@ -4,7 +4,6 @@ namespace ZalteVex.Model
 {
     using ZalteVex.FireSystem;
     using ZalteVex.Model.VideoSurveillance;
-    using ZalteVex.Utility.Log;
     using ZalteVex.Framework;
     using System.Runtime.InteropServices;
     using ZalteVex.Utility;

@@ -47,4 +47,10 @@ namespace ZalteVex.Model.BaseInfo
             set { _list = value; }
         }
     }
+    /// <summary>
+    /// 消防队信息, shaped like the professional brigade's record
+    /// </summary>
+    public class FireTBrigadeInfo : FirePBrigadeInfo
+    {
+    }
 }

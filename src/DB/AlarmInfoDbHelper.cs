@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZalteVex.Model.VideoSurveillance;
-using ZalteVex.Model.Config;
 
 
 // ********************************数据库存取操作**************************************

@@ -14,7 +14,7 @@ namespace ZalteVex.Model.DB
         private static FirePositionInfoLevelDbHelper instance;
         private static readonly  object padlock = new object();
 
-        private static  DB db = null;
+        private static  LevelDB.DB db = null;
 
         public static FirePositionInfoLevelDbHelper Instance
         {
@@ -29,7 +29,7 @@ namespace ZalteVex.Model.DB
                             instance = new FirePositionInfoLevelDbHelper();
                             //创建数据库
                             db =
-                              DB.Open(new Options { CreateIfMissing = true, Compression = CompressionType.NoCompression },
+                              LevelDB.DB.Open(new Options { CreateIfMissing = true, Compression = CompressionType.NoCompression },
                                   DbHelper.LevelDbPath);
                         }
                     }

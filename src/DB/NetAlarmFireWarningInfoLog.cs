@@ -38,7 +38,7 @@ namespace ZalteVex.Model.DB
                             }
                             //创建数据库
                             db =
-                              DB.Open(new Options { CreateIfMissing = true, Compression = CompressionType.NoCompression },
+                              LevelDB.DB.Open(new Options { CreateIfMissing = true, Compression = CompressionType.NoCompression },
                                   LevelDbPath);
                         }
                     }
@@ -49,7 +49,7 @@ namespace ZalteVex.Model.DB
 
         private static readonly object padlock = new object();
 
-        private static DB db = null;
+        private static LevelDB.DB db = null;
         private bool Updated = false;
 
         /// <summary>

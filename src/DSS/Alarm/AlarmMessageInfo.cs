@@ -1,4 +1,3 @@
-using ZalteVex.DLib;
 using ZalteVex.Model.DSS.Xmpp;
 using System.Collections.Generic;
 

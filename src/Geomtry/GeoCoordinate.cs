@@ -1,0 +1,6 @@
+namespace ZalteVex.Geomtry
+{
+    public class GeoCoordinate
+    {
+    }
+}
