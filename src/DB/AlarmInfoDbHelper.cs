@@ -58,10 +58,10 @@ namespace ZalteVex.Model.DB
         /// <returns></returns>
         public int Insert(FireAlarmInfo fireAlarmInfo)
         {
-            // Stays -1 when the configured type is neither SQLiteLevelDB nor MySQL, so callers get
+            // Stays -1 when the configured type is None, so callers get
             // -1 rather than an exception for an unmatched backend.
             int result = -1;
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 result = AlarmInfoSQLiteDbHelper.Instance.Insert(fireAlarmInfo);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 result = AlarmInfoMySQLDbHelper.Instance.Insert(fireAlarmInfo);
@@ -76,8 +76,8 @@ namespace ZalteVex.Model.DB
         {
             // An unmatched logging type falls through to an empty list rather than null, so
             // callers can enumerate the result without a null check.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
-                return AlarmInfoSQLiteDbHelper.Instance.Query();
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
+                return AlarmInfoSQLiteDbHelper.Instance.QueryAll();
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryAll();
             return new List<FireAlarmInfo>();
@@ -92,7 +92,7 @@ namespace ZalteVex.Model.DB
         {
             // Both backends receive -1 as the second argument, and count defaults to 20 when the
             // caller omits it.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.QueryLatestList(count, -1);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryLatestList(count, -1);
@@ -110,7 +110,7 @@ namespace ZalteVex.Model.DB
         {
             // Filtering by start, end and name is done entirely by the selected backend; this
             // method only routes the call.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.QueryList(start, end, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryList(start, end, name);
@@ -129,7 +129,7 @@ namespace ZalteVex.Model.DB
         {
             // This overload differs from the one above only in passing messageType on to the
             // backend.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.QueryList(start, end, name, messageType);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryList(start, end, name, messageType);
@@ -145,7 +145,7 @@ namespace ZalteVex.Model.DB
         public List<FireAlarmInfo> QueryListByWeek(DateTime time, string name)
         {
             // Which week contains the given time is decided by the backend helper, not here.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.QueryListByWeek(time, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryListByWeek(time, name);
@@ -160,7 +160,7 @@ namespace ZalteVex.Model.DB
         /// <returns></returns>
         public List<FireAlarmInfo> QueryListByMonth(DateTime time, string name)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.QueryListByMonth(time, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryListByMonth(time, name);
@@ -175,7 +175,7 @@ namespace ZalteVex.Model.DB
         /// <returns></returns>
         public List<FireAlarmInfo> QueryListByYear(DateTime time, string name)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.QueryListByYear(time, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryListByYear(time, name);
@@ -191,7 +191,7 @@ namespace ZalteVex.Model.DB
         {
             // As with Insert, -1 is returned when no backend matches the configured type.
             int result = -1;
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 result = AlarmInfoSQLiteDbHelper.Instance.Update(fireAlarmInfo);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 result = AlarmInfoMySQLDbHelper.Instance.Update(fireAlarmInfo);
@@ -207,7 +207,7 @@ namespace ZalteVex.Model.DB
         {
             // Unlike the list queries, an unmatched logging type yields null here, so callers must
             // check for null. The two backends expose this lookup under different method names.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return AlarmInfoSQLiteDbHelper.Instance.Query(id);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return AlarmInfoMySQLDbHelper.Instance.QueryById(id);

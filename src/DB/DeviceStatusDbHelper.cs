@@ -47,9 +47,9 @@ namespace ZalteVex.Model.DB
         /// </summary>
         public int Update(DeviceStatusInfo objInfo)
         {
-            // -1 is returned when the configured backend is neither SQLiteLevelDB nor MySQL.
+            // -1 is returned when the configured backend is None.
             int result = -1;
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 result = DeviceStatusSQLiteDbHelper.Instance.Update(objInfo);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 result = DeviceStatusMySQLDbHelper.Instance.Update(objInfo);
@@ -60,7 +60,7 @@ namespace ZalteVex.Model.DB
         {
             // 0 is returned as the id when neither backend is configured.
             int id = 0;
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 id = DeviceStatusSQLiteDbHelper.Instance.Insert(objInfo);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 id = DeviceStatusMySQLDbHelper.Instance.Insert(objInfo);
@@ -70,7 +70,7 @@ namespace ZalteVex.Model.DB
         public List<DeviceStatusInfo> QueryAll(string name)
         {
             // Query methods return an empty list for an unknown backend rather than null.
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryAll(name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryAll(name);
@@ -84,7 +84,7 @@ namespace ZalteVex.Model.DB
         /// <param name="count">返回最新的N条</param>
         public List<DeviceStatusInfo> QueryLatestList(int count = 20)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryLatestList(count);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryLatestList(count);
@@ -98,7 +98,7 @@ namespace ZalteVex.Model.DB
         /// </summary>
         public List<DeviceStatusInfo> QueryList(DateTime start, DateTime end, int status = -1)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryList(start, end, status);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryList(start, end, status);
@@ -108,7 +108,7 @@ namespace ZalteVex.Model.DB
 
         public List<DeviceStatusInfo> QueryList(DateTime start, DateTime end, string name)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryList(start, end, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryList(start, end, name);
@@ -122,7 +122,7 @@ namespace ZalteVex.Model.DB
         /// <param name="time">时间</param>
         public List<DeviceStatusInfo> QueryListByWeek(DateTime time, string name)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryListByWeek(time, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryListByWeek(time, name);
@@ -136,7 +136,7 @@ namespace ZalteVex.Model.DB
         /// <param name="time">时间</param>
         public List<DeviceStatusInfo> QueryListByMonth(DateTime time, string name)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryListByMonth(time, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryListByMonth(time, name);
@@ -150,7 +150,7 @@ namespace ZalteVex.Model.DB
         /// <param name="time">时间</param>
         public List<DeviceStatusInfo> QueryListByYear(DateTime time, string name)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return DeviceStatusSQLiteDbHelper.Instance.QueryListByYear(time, name);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return DeviceStatusMySQLDbHelper.Instance.QueryListByYear(time, name);

@@ -50,6 +50,10 @@ namespace ZalteVex.Model.DB
                 // must be numeric, or Convert throws.
                 AlarmInfoMySQLDbHelper.Instance.Update(data, Convert.ToInt32(firealarmid), "");
             }
+            else if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
+            {
+                FirePositionInfoSQLiteDbHelper.Instance.Insert(data, firealarmid);
+            }
         }
 
         public void UpdateMedia(string mediaUrl, string firealarmid)
@@ -79,10 +83,12 @@ namespace ZalteVex.Model.DB
 
 
         /// <summary>
-        /// Always returns an empty list.
+        /// Returns an empty list in every mode but SQLite.
         /// </summary>
         public List<string> Query()
         {
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
+                return FirePositionInfoSQLiteDbHelper.Instance.Query();
 
             List<string> objList = new List<string>();
 
@@ -91,6 +97,8 @@ namespace ZalteVex.Model.DB
 
         public List<string> QueryLatestList(int count = 20)
         {
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
+                return FirePositionInfoSQLiteDbHelper.Instance.QueryLatestList(count);
             List<string> objList = new List<string>();
 
             return objList;
@@ -106,6 +114,10 @@ namespace ZalteVex.Model.DB
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
             {
                 return AlarmInfoMySQLDbHelper.Instance.QueryPositionInfoById(Convert.ToInt32(fireAlarmId));
+            }
+            else if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
+            {
+                return FirePositionInfoSQLiteDbHelper.Instance.QueryByFireAlarmId(fireAlarmId);
             }
             else
                 return "";

@@ -60,7 +60,7 @@ namespace ZalteVex.Model.DB
         /// Columns are bound by position, so the value order must match the CREATE TABLE column
         /// order.
         /// </summary>
-        private string SQL_INSERT = "INSERT INTO " + TABLE_NAME + " VALUES(@Id,@Data,@FIREALARMID,@CreateTime)";
+        private string SQL_INSERT = "INSERT INTO " + TABLE_NAME + " VALUES(@Id,@Data,@FireAlarmId,@CreateTime)";
 
         /// <summary>
         /// Returns the number of rows inserted, normally 1. The create time is local time formatted

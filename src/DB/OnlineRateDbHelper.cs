@@ -51,7 +51,7 @@ namespace ZalteVex.Model.DB
         {
             int resultValue = -1;
 
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 resultValue = OnlineRateSQLiteDbHelper.Instance.Insert(objInfo);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 resultValue = OnlineRateMySQLDbHelper.Instance.Insert(objInfo);
@@ -66,7 +66,7 @@ namespace ZalteVex.Model.DB
         /// <returns></returns>
         public List<OnlineRateInfo> QueryList(DateTime start, DateTime end)
         {
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 return OnlineRateSQLiteDbHelper.Instance.QueryList(start, end);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 return OnlineRateMySQLDbHelper.Instance.QueryList(start, end);
@@ -83,7 +83,7 @@ namespace ZalteVex.Model.DB
         public int DeleteList(DateTime start, DateTime end)
         {
             int resultValue = -1;
-            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB)
+            if (AlarmLoggingType == AlarmLoggingTypeEnum.SQLiteLevelDB || AlarmLoggingType == AlarmLoggingTypeEnum.SQLite)
                 resultValue = OnlineRateSQLiteDbHelper.Instance.DeleteList(start, end);
             else if (AlarmLoggingType == AlarmLoggingTypeEnum.MySQL)
                 resultValue = OnlineRateMySQLDbHelper.Instance.DeleteList(start, end);
