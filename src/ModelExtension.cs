@@ -27,12 +27,16 @@ namespace ZalteVex.Model
         }
 
         /// <summary>
-        /// Startup initializes FireAlarmInfoDataManager.
+        /// Startup initializes FireAlarmInfoDataManager and hands the host's application to the
+        /// message managers.
         /// </summary>
         public void Startup(ref object initializationData)
         {
             var m_Application = initializationData as IApplication;
             FireAlarmInfoDataManager.Init();
+            DeviceXmppManager.Instance.Application = m_Application;
+            FireAlarmInfoXMessageManager.Instance.Application = m_Application;
+            FireAlarmXMessageManager.Instance.Application = m_Application;
         }
     }
 }
