@@ -136,8 +136,9 @@ namespace ZalteVex.Model.Tests
         [Fact]
         public void OnlineRate_InsertQueryDelete()
         {
-            var year = new Random().Next(1000, 1900);
+            var year = 1901;
             var helper = OnlineRateDbHelper.Instance;
+            helper.DeleteList(new DateTime(year, 5, 1), new DateTime(year, 5, 3));
             foreach (var day in new[] { "01", "02", "03" })
                 Assert.Equal(1, helper.Insert(new OnlineRateInfo { Rate = 0.5, CreateDate = year + "-05-" + day }));
             var start = new DateTime(year, 5, 1);

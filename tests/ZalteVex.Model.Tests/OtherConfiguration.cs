@@ -21,7 +21,7 @@ namespace ZalteVex.Model.Tests
             File.WriteAllText(config, "<configuration><appSettings>" + settings + "</appSettings></configuration>");
             var domain = AppDomain.CreateDomain("OtherConfiguration", null, new AppDomainSetup
             {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar,
                 ConfigurationFile = config
             });
             try
