@@ -19,7 +19,7 @@ namespace ZalteVex.Utility
 
         public static void Write(Developers developer, Exception ex)
         {
-            Write(developer, Levels.Error, ex.ToString());
+            Write(developer, Levels.Error, ex.ToString().Replace(Environment.NewLine, " "));
         }
 
         public static void Write(Developers developer, string message)

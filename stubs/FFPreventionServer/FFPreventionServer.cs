@@ -85,10 +85,7 @@ namespace FFPreventionServer
             switch (action)
             {
                 case "fireAlarmInfo/add":
-                    var alarm = JsonConvert.DeserializeObject<FireAlarmInfo>(body);
-                    alarm.Id = nextId++;
-                    alarms.Add(alarm);
-                    return Id(alarm.Id);
+                    return Add(alarms, body, (i, id) => i.Id = id);
                 case "fireAlarmInfo/query":
                     int messageType = Int(query["messageType"], -1), alarmStatus = Int(query["alarmStatus"], 0), hasPosition = Int(query["hasPosition"], -1);
                     // analysisStatus is accepted, but the library's alarm record carries no analysis status.
@@ -106,10 +103,7 @@ namespace FFPreventionServer
                 case "fireAlarmInfo/updateAlarmStatus":
                     return Edit(action.Substring("fireAlarmInfo/".Length), JObject.Parse(body));
                 case "deviceInfo/add":
-                    var device = JsonConvert.DeserializeObject<DeviceStatusInfo>(body);
-                    device.Id = nextId++;
-                    devices.Add(device);
-                    return Id(device.Id);
+                    return Add(devices, body, (i, id) => i.Id = id);
                 case "deviceInfo/query":
                     int status = Int(query["status"], -1);
                     return List(devices.Where(i => InRange(i.CreateDate, start, end) && Contains(i.Name, name) && (status == -1 || i.Status == status))
@@ -122,10 +116,7 @@ namespace FFPreventionServer
                     rows.ForEach(i => { i.Status = 1; i.LoginTime = login.LoginTime; });
                     return new Result { code = 0, desc = "edited " + rows.Count };
                 case "deviceOnlineRate/add":
-                    var rate = JsonConvert.DeserializeObject<OnlineRateInfo>(body);
-                    rate.Id = nextId++;
-                    rates.Add(rate);
-                    return Id(rate.Id);
+                    return Add(rates, body, (i, id) => i.Id = id);
                 case "deviceOnlineRate/query":
                     return List(rates.Where(i => InRange(i.CreateDate, start, end)).OrderBy(i => i.Id), page, count);
                 case "deviceOnlineRate/delete":
@@ -159,6 +150,14 @@ namespace FFPreventionServer
                     alarm.ConfirmTime = confirmTime;
             }
             return new Result { code = 0, desc = action + " " + alarm.Id };
+        }
+
+        private object Add<T>(List<T> records, string body, Action<T, int> setId)
+        {
+            var record = JsonConvert.DeserializeObject<T>(body);
+            setId(record, nextId);
+            records.Add(record);
+            return Id(nextId++);
         }
 
         private FireAlarmInfo FindAlarm(string id)
