@@ -7,11 +7,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZalteVex.Model.BaseInfo;
 using ZalteVex.Model.DB;
 using ZalteVex.Model.VideoSurveillance;
+using ZalteVex.Utility;
 
 namespace FFPreventionServer
 {
@@ -70,7 +70,7 @@ namespace FFPreventionServer
                 answer = Fail(ex.Message);
             }
             Console.WriteLine("{0} {1} User-Id={2}", context.Request.HttpMethod, context.Request.Url.PathAndQuery, context.Request.Headers["User-Id"]);
-            var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
+            var bytes = Encoding.UTF8.GetBytes(JsonHelper.ObjectToJSON(answer));
             context.Response.ContentType = "application/json; charset=utf-8";
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
@@ -79,8 +79,7 @@ namespace FFPreventionServer
         private object Answer(string path, System.Collections.Specialized.NameValueCollection query, string body)
         {
             string action = path.Substring("/FFPrevention/".Length);
-            int count = query["count"] == null ? 10000 : int.Parse(query["count"]);
-            int page = query["pageNum"] == null ? 0 : int.Parse(query["pageNum"]);
+            int count = Int(query["count"], 10000), page = Int(query["pageNum"], 0);
             string start = query["startTime"], end = query["endTime"], name = query["name"];
             switch (action)
             {
@@ -101,7 +100,7 @@ namespace FFPreventionServer
                 case "fireAlarmInfo/edit":
                 case "fireAlarmInfo/updateMedia":
                 case "fireAlarmInfo/updateAlarmStatus":
-                    return Edit(action.Substring("fireAlarmInfo/".Length), JObject.Parse(body));
+                    return Edit(action.Substring("fireAlarmInfo/".Length), JsonHelper.JSONToObject<JObject>(body));
                 case "deviceInfo/add":
                     return Add(devices, body, (i, id) => i.Id = id);
                 case "deviceInfo/query":
@@ -109,7 +108,7 @@ namespace FFPreventionServer
                     return List(devices.Where(i => InRange(i.CreateDate, start, end) && Contains(i.Name, name) && (status == -1 || i.Status == status))
                         .OrderByDescending(i => i.Id), page, count);
                 case "deviceInfo/edit":
-                    var login = JsonConvert.DeserializeObject<DeviceStatusInfo>(body);
+                    var login = JsonHelper.JSONToObject<DeviceStatusInfo>(body);
                     var rows = devices.Where(i => i.DeviceId == login.DeviceId && i.CreateDate == login.CreateDate && i.Status == 0).ToList();
                     if (rows.Count == 0)
                         return new Result { code = 1, desc = "no status-0 row of that device and date" };
@@ -154,7 +153,7 @@ namespace FFPreventionServer
 
         private object Add<T>(List<T> records, string body, Action<T, int> setId)
         {
-            var record = JsonConvert.DeserializeObject<T>(body);
+            var record = JsonHelper.JSONToObject<T>(body);
             setId(record, nextId);
             records.Add(record);
             return Id(nextId++);
@@ -186,7 +185,7 @@ namespace FFPreventionServer
 
         private static object Ok(object response)
         {
-            return new { result = new Result { code = 0, desc = "ok" }, response };
+            return new CommonResultInfo<object> { result = new Result { code = 0, desc = "ok" }, response = response };
         }
 
         private static object Fail(string desc)
@@ -199,9 +198,9 @@ namespace FFPreventionServer
             return Ok(new StringDataResponse { data = new StringData { data = Convert.ToString(id) } });
         }
 
-        private static object Data(object data)
+        private static object Data(FireAlarmInfo data)
         {
-            return Ok(new { data });
+            return Ok(new CommonDataResponse<FireAlarmInfo> { data = data });
         }
 
         private static object List<T>(IEnumerable<T> items, int page, int count)
