@@ -289,9 +289,11 @@ namespace ZalteVex.Model.DB
             GregorianCalendar calendar = new GregorianCalendar();
             DateTime days = Convert.ToDateTime("2019-01-01 11:11:11");
             int week0 = calendar.GetWeekOfYear(days, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
-            // The CalendarWeekRule.FirstDay week number, minus one, is compared with SQLite's %W
-            // week, padded to two digits. For example, week 3 of 2019 gives the string '2019-02'.
+            // SQLite's %W week, padded to two digits, is compared: the CalendarWeekRule.FirstDay week
+            // number minus one, or the week number itself when 1 January is a Monday (week 3 of 2019
+            // gives '2019-02', week 3 of 2024 gives '2024-03').
             int week = calendar.GetWeekOfYear(time, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
+            if (new DateTime(time.Year, 1, 1).DayOfWeek == DayOfWeek.Monday) week++;
 
 
             string sqlWher = "";

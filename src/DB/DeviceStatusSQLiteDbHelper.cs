@@ -301,8 +301,10 @@ namespace ZalteVex.Model.DB
         public List<DeviceStatusInfo> QueryListByWeek(DateTime time, string name)
         {
             GregorianCalendar gc = new GregorianCalendar();
-            // Weeks start on Monday, and the week holding 1 January is week 1.
+            // Weeks start on Monday. SQLite's %W counts the days before the first Monday as week 00,
+            // so weekOfYear - 1 is that week, also in years whose 1 January is a Monday.
             int weekOfYear = gc.GetWeekOfYear(time, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
+            if (new DateTime(time.Year, 1, 1).DayOfWeek == DayOfWeek.Monday) weekOfYear++;
             
             string where = "";
             if (string.IsNullOrEmpty(name))

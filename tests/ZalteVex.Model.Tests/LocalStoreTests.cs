@@ -134,6 +134,19 @@ namespace ZalteVex.Model.Tests
         }
 
         [Fact]
+        public void WeekQueries_InAYearThatStartsOnAMonday()
+        {
+            var name = Unique("wk");
+            foreach (var time in new[] { "2024-06-05 10:00:00", "2024-06-12 10:00:00" })
+                AlarmInfoDbHelper.Instance.Insert(new FireAlarmInfo { Name = name, AlarmTime = time });
+            Assert.Equal("2024-06-12 10:00:00", FireAlarmInfoDataManager.QueryCurrentWeek(new DateTime(2024, 6, 12), name).Single().AlarmTime);
+
+            foreach (var date in new[] { "2024-06-03", "2024-06-10", "2024-06-11" })
+                DeviceStatusDbHelper.Instance.Insert(new DeviceStatusInfo { Name = name, CreateDate = date });
+            Assert.Equal(new[] { "2024-06-11", "2024-06-10" }, DeviceStatusDbHelper.Instance.QueryListByWeek(new DateTime(2024, 6, 10), name).Select(i => i.CreateDate));
+        }
+
+        [Fact]
         public void OnlineRate_InsertQueryDelete()
         {
             var year = 1901;
