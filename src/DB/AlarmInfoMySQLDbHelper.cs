@@ -196,10 +196,10 @@ namespace ZalteVex.Model.DB
         {
             GregorianCalendar calendar = new GregorianCalendar();
             DayOfWeek dayOfWeek = calendar.GetDayOfWeek(time);
-            // DayOfWeek counts from Sunday = 0, so the start goes back to that Sunday at midnight.
-            // For example, Wednesday 2019-01-09 gives a start of 2019-01-06 00:00:00. The range
-            // ends at time itself.
-            string startTimeStr = time.AddDays((int)dayOfWeek*-1).ToString("yyyy-MM-dd 00:00:00");
+            // DayOfWeek counts from Sunday = 0, so (dayOfWeek + 6) % 7 days back is that week's
+            // Monday at midnight. For example, Wednesday 2019-01-09 and Sunday 2019-01-13 both give
+            // a start of 2019-01-07 00:00:00. The range ends at time itself.
+            string startTimeStr = time.AddDays(((int)dayOfWeek + 6) % 7 * -1).ToString("yyyy-MM-dd 00:00:00");
             string endTimeStr = time.ToString("yyyy-MM-dd HH:mm:ss");
 
             return service.GetList("pageNum=0&count=10000&startTime=" + startTimeStr + "&endTime=" + endTimeStr + "&name=" + name);

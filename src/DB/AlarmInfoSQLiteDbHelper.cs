@@ -11,9 +11,8 @@ using ZalteVex.Utility;
 namespace ZalteVex.Model.DB
 {
     /// <summary>
-    /// Singleton over the local SQLite alarm table. Every query method writes its SQL into the
-    /// shared SQL_SELECT_MESSAGE field and then calls Query(), so the text Query() runs is whatever
-    /// the last caller wrote.
+    /// Singleton over the local SQLite alarm table. Every query method hands its own SQL to
+    /// Query(sql), so callers on different threads never run each other's query.
     /// </summary>
     public class AlarmInfoSQLiteDbHelper
     {
@@ -21,9 +20,9 @@ namespace ZalteVex.Model.DB
         private static readonly object padlock = new object();
         private static readonly string TABLE_NAME = "AlarmInfoV3";
         /// <summary>
-        /// Only a default. Each query method overwrites it before calling Query().
+        /// The query that Query() runs when it is given none.
         /// </summary>
-        private string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
+        private readonly string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
         private string SQL_INSERT = "INSERT INTO " + TABLE_NAME + "(Id,Name,IP,AlarmData,AlarmTime,Status,ReceivedFireAlarm,AlarmMessageType) VALUES (@Id,@Name,@IP,@AlarmData,@AlarmTime,@Status,@ReceivedFireAlarm,@AlarmMessageType)";
 
         /// <summary>
@@ -66,12 +65,12 @@ namespace ZalteVex.Model.DB
                     {
                         if (instance == null)
                         {
-                            // The table and its indexes are created on first access only. IF NOT
-                            // EXISTS keeps this harmless against an existing database file.
-                            instance = new AlarmInfoSQLiteDbHelper();
-
+                            // The table and its indexes are created on first access only, before
+                            // the instance is published. IF NOT EXISTS keeps this harmless against
+                            // an existing database file.
                             string strPath = DbHelper.DbPath;
                             DbHelper.ExecuteNonQuery(SQL_CREATE_TABLE);
+                            instance = new AlarmInfoSQLiteDbHelper();
                         }
 
                     }
@@ -117,6 +116,7 @@ namespace ZalteVex.Model.DB
             try
             {
 
+                using (SQL_Command)
                 using (SQLiteConnection conn = new SQLiteConnection(DbHelper.ConnectionString))
                 {
                     conn.Open();
@@ -169,6 +169,7 @@ namespace ZalteVex.Model.DB
             try
             {
 
+                using (SQL_Command)
                 using (SQLiteConnection conn = new SQLiteConnection(DbHelper.ConnectionString))
                 {
                     conn.Open();
@@ -198,9 +199,9 @@ namespace ZalteVex.Model.DB
         {
             // There is no ORDER BY here. Query() appends "limit 10000", so at most 10000 rows come
             // back.
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} ", TABLE_NAME);
+            string sql = string.Format("SELECT * FROM {0} ", TABLE_NAME);
 
-            return Query();
+            return Query(sql);
         }
 
 
@@ -213,16 +214,17 @@ namespace ZalteVex.Model.DB
         {
             // A negative messageType means every type. count goes straight into LIMIT, and because
             // the text then contains "limit", Query() adds no cap of its own.
+            string sql = "";
             if (messageType >= 0)
             {
-                SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0}  WHERE AlarmMessageType={1} ORDER BY ID DESC LIMIT {2}", TABLE_NAME, messageType, count);
+                sql = string.Format("SELECT * FROM {0}  WHERE AlarmMessageType={1} ORDER BY ID DESC LIMIT {2}", TABLE_NAME, messageType, count);
             }
             else
             {
-                SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} ORDER BY ID DESC LIMIT {1}", TABLE_NAME, count);
+                sql = string.Format("SELECT * FROM {0} ORDER BY ID DESC LIMIT {1}", TABLE_NAME, count);
             }
 
-            return Query();
+            return Query(sql);
         }
 
 
@@ -244,9 +246,9 @@ namespace ZalteVex.Model.DB
                 sqlWher = string.Format("AlarmTime>='{0}' and AlarmTime<='{1}' and Name like '%{2}%'", start.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss"), name.Replace("'", "''"));
 
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
 
-            return Query();
+            return Query(sql);
         }
 
 
@@ -269,9 +271,9 @@ namespace ZalteVex.Model.DB
                 else
                     sqlWher = string.Format("AlarmTime>='{0}' and AlarmTime<='{1}' and Name like '%{2}%' and AlarmMessageType={3}", start.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss"), name.Replace("'", "''"), messageType);
 
-                SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
+                string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
 
-                return Query();
+                return Query(sql);
             }
             else
             {
@@ -303,9 +305,9 @@ namespace ZalteVex.Model.DB
             else
                 sqlWher = string.Format("strftime('%Y-%W',AlarmTime)='{0}-{1:00}' and Name like '%{2}%'", time.ToString("yyyy"), week - 1, name.Replace("'", "''"));
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
 
-            return Query();
+            return Query(sql);
         }
 
 
@@ -322,9 +324,9 @@ namespace ZalteVex.Model.DB
             else
                 sqlWher = string.Format("strftime('%Y-%m',AlarmTime)='{0}' and Name like '%{1}%'", time.ToString("yyyy-MM"), name.Replace("'", "''"));
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
 
-            return Query();
+            return Query(sql);
         }
 
 
@@ -341,23 +343,24 @@ namespace ZalteVex.Model.DB
             else
                 sqlWher = string.Format("strftime('%Y',AlarmTime)='{0}' and Name like '%{1}%' ", time.ToString("yyyy"), name.Replace("'", "''"));
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, sqlWher);
 
-            return Query();
+            return Query(sql);
         }
 
 
         /// <summary>查询数据</summary>
-        public List<FireAlarmInfo> Query()
+        public List<FireAlarmInfo> Query(string sql = null)
         {
             List<FireAlarmInfo> list = new List<FireAlarmInfo>();
+            sql = sql ?? SQL_SELECT_MESSAGE;
 
             // The check is a plain substring test. Any "limit" in the SQL, including inside a name
             // filter, suppresses the 10000-row cap.
-            if (!SQL_SELECT_MESSAGE.ToLower().Contains("limit"))
-                SQL_SELECT_MESSAGE = string.Format("{0} limit {1}", SQL_SELECT_MESSAGE, 10000);
+            if (!sql.ToLower().Contains("limit"))
+                sql = string.Format("{0} limit {1}", sql, 10000);
 
-            using (SQLiteDataReader dr = DbHelper.ExecuteReader(DbHelper.ConnectionString, CommandType.Text, SQL_SELECT_MESSAGE, null))
+            using (SQLiteDataReader dr = DbHelper.ExecuteReader(DbHelper.ConnectionString, CommandType.Text, sql, null))
             {
                 while (dr.Read())
                 {
@@ -411,10 +414,10 @@ namespace ZalteVex.Model.DB
             string sqlWher = "";
 
             sqlWher = string.Format("ID={0}", id);
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ", TABLE_NAME, sqlWher);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ", TABLE_NAME, sqlWher);
 
             // Returns null when no row has this id.
-            return Query().FirstOrDefault();
+            return Query(sql).FirstOrDefault();
         }
     }
 }

@@ -109,12 +109,15 @@ namespace ZalteVex.Model.DB
         public static int ExecuteNonQuery(SQLiteConnection connection, CommandType cmdType, string cmdText,
             params SQLiteParameter[] commandParameters)
         {
-            // The caller owns this connection; it is opened if needed and left open here.
-            SQLiteCommand cmd = new SQLiteCommand();
-            PrepareCommand(cmd, connection, null, cmdType, cmdText, commandParameters);
-            int val = cmd.ExecuteNonQuery();
-            cmd.Parameters.Clear();
-            return val;
+            // The caller owns this connection; it is opened if needed and left open here, and
+            // only the command is disposed.
+            using (SQLiteCommand cmd = new SQLiteCommand())
+            {
+                PrepareCommand(cmd, connection, null, cmdType, cmdText, commandParameters);
+                int val = cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
+                return val;
+            }
         }
 
         /// <summary>

@@ -144,10 +144,10 @@ namespace ZalteVex.Model.DB
         {
             System.Globalization.GregorianCalendar gc = new System.Globalization.GregorianCalendar();
             System.DayOfWeek dof = gc.GetDayOfWeek(time);
-            // Goes back to the Sunday on or before time, since Sunday is 0. For Wednesday 10 May
-            // this gives Sunday 7 May, so the week here starts on Sunday while the SQLite weeks
-            // start on Monday.
-            string beginTime = time.AddDays(Convert.ToInt32(dof) * (-1)).ToString("yyyy-MM-dd");
+            // Goes back to the Monday on or before time, since Sunday is 0. For Wednesday 10 May
+            // and Sunday 14 May this gives Monday 8 May, so the week starts on Monday as the
+            // SQLite weeks do.
+            string beginTime = time.AddDays((Convert.ToInt32(dof) + 6) % 7 * (-1)).ToString("yyyy-MM-dd");
             string endTime = time.ToString("yyyy-MM-dd");
 
             return service.GetList("pageNum=0&count=" + 10000 + "&startTime=" + beginTime + "&endTime=" + endTime + "&name=" + name);

@@ -45,10 +45,9 @@ namespace ZalteVex.Model.DB
             + ");CREATE INDEX IF NOT EXISTS devicestatus_name_idx ON " + TABLE_NAME + " (" + NAME + ");CREATE INDEX IF NOT EXISTS devicestatus_createdate_idx ON " + TABLE_NAME + " (" + CREATEDATE + ");COMMIT;";
 
         /// <summary>
-        /// Instance field that every query method overwrites before calling Query, so two threads
-        /// querying the shared instance at once can run each other's SQL.
+        /// The query that Query runs when it is given none; every query method hands Query its own.
         /// </summary>
-        private string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
+        private readonly string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
         /// <summary>
         /// Positional insert with no column list: the value order must match the column order in
         /// SQL_CREATE_TABLE, seven values for seven columns.
@@ -89,15 +88,15 @@ namespace ZalteVex.Model.DB
                     {
                         if (instance == null)
                         {
-                            // The instance is assigned before the table is created, so another
+                            // The instance is assigned after the table is created, so no other
                             // thread can get it from the outer check before the CREATE statements
                             // have run.
-                            instance = new DeviceStatusSQLiteDbHelper();
                             string f = DbHelper.DbPath;
                             // The table is created only on first access to Instance, so code that
                             // builds the helper with the public constructor must make sure
                             // Instance has run first.
                             DbHelper.ExecuteNonQuery(SQL_CREATE_TABLE);
+                            instance = new DeviceStatusSQLiteDbHelper();
                         }
                     }
                 }
@@ -113,8 +112,7 @@ namespace ZalteVex.Model.DB
         /// </summary>
         public int Update(DeviceStatusInfo objInfo)
         {
-            // Stays 0 when the statement throws or no row matches, so callers cannot tell a
-            // failure from a missing row.
+            // 0 when no row matches, and -1 when the statement throws.
             int iResult = 0;
 
             //为参数赋值（参数传递顺序要跟sql语句里的参数顺序一致）
@@ -147,6 +145,7 @@ namespace ZalteVex.Model.DB
 
             try
             {
+                using (myCommand)
                 using (SQLiteConnection myConnection = new SQLiteConnection(DbHelper.ConnectionString))
                 {
                     myConnection.Open();
@@ -170,6 +169,7 @@ namespace ZalteVex.Model.DB
             catch (Exception ex)
             {
                 Log.Write(Developers.YP,ex);
+                iResult = -1;
             }
 
             return iResult;
@@ -217,6 +217,7 @@ namespace ZalteVex.Model.DB
 
             try
             {
+                using (myCommand)
                 using (SQLiteConnection myConnection = new SQLiteConnection(DbHelper.ConnectionString))
                 {
                     myConnection.Open();
@@ -251,11 +252,12 @@ namespace ZalteVex.Model.DB
         /// </summary>
         public List<DeviceStatusInfo> QueryAll(string name)
         {
+            string sql = "";
             if (string.IsNullOrEmpty(name))
-                SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} ORDER BY ID DESC", TABLE_NAME);
+                sql = string.Format("SELECT * FROM {0} ORDER BY ID DESC", TABLE_NAME);
             else
-                SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE Name like '%{1}%' ORDER BY ID DESC", TABLE_NAME, EscapeSql(name));
-            return Query();
+                sql = string.Format("SELECT * FROM {0} WHERE Name like '%{1}%' ORDER BY ID DESC", TABLE_NAME, EscapeSql(name));
+            return Query(sql);
         }
 
         /// <summary>
@@ -264,8 +266,8 @@ namespace ZalteVex.Model.DB
         /// </summary>
         public List<DeviceStatusInfo> QueryLatestList(int count = 20)
         {
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} ORDER BY ID DESC LIMIT {1}", TABLE_NAME, count);
-            return Query();
+            string sql = string.Format("SELECT * FROM {0} ORDER BY ID DESC LIMIT {1}", TABLE_NAME, count);
+            return Query(sql);
         }
 
         /// <summary>
@@ -280,9 +282,9 @@ namespace ZalteVex.Model.DB
             else
                 where = string.Format("CreateDate>='{0}' and CreateDate<='{1}' and Status={2}", start.ToString(DbHelper.DateFormat), end.ToString(DbHelper.DateFormat), status);
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
 
-            return Query();
+            return Query(sql);
         }
 
         public List<DeviceStatusInfo> QueryList(DateTime start, DateTime end, string name)
@@ -293,9 +295,9 @@ namespace ZalteVex.Model.DB
             else
                 where = string.Format("CreateDate>='{0}' and CreateDate<='{1}' and Name like '%{2}%'", start.ToString(DbHelper.DateFormat), end.ToString(DbHelper.DateFormat), EscapeSql(name));
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
 
-            return Query();
+            return Query(sql);
         }
 
         public List<DeviceStatusInfo> QueryListByWeek(DateTime time, string name)
@@ -314,9 +316,9 @@ namespace ZalteVex.Model.DB
 
 
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
 
-            return Query();
+            return Query(sql);
         }
         public List<DeviceStatusInfo> QueryListByMonth(DateTime time, string name)
         {
@@ -326,9 +328,9 @@ namespace ZalteVex.Model.DB
             else
                 where = string.Format("strftime('%Y-%m',CreateDate)='{0}' and Name like '%{1}%'", time.ToString("yyyy-MM"), EscapeSql(name));
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
 
-            return Query();
+            return Query(sql);
         }
         public List<DeviceStatusInfo> QueryListByYear(DateTime time, string name)
         {
@@ -338,9 +340,9 @@ namespace ZalteVex.Model.DB
             else
                 where = string.Format("strftime('%Y',CreateDate)='{0}' and Name like '%{1}%'", time.ToString("yyyy"), EscapeSql(name));
 
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID DESC", TABLE_NAME, where);
 
-            return Query();
+            return Query(sql);
         }
 
         /// <summary>
@@ -352,17 +354,18 @@ namespace ZalteVex.Model.DB
         }
 
         /// <summary>
-        /// Runs the statement last written to SQL_SELECT_MESSAGE, so callers must set it first.
+        /// Runs the given statement, or SQL_SELECT_MESSAGE when none is given.
         /// </summary>
-        private List<DeviceStatusInfo> Query()
+        private List<DeviceStatusInfo> Query(string sql = null)
         {
             List<DeviceStatusInfo> objList = new List<DeviceStatusInfo>();
+            sql = sql ?? SQL_SELECT_MESSAGE;
 
             //重构查询语句
-            if (!SQL_SELECT_MESSAGE.ToLower().Contains("limit"))
-                SQL_SELECT_MESSAGE = string.Format("{0} limit {1}", SQL_SELECT_MESSAGE, 10000);
+            if (!sql.ToLower().Contains("limit"))
+                sql = string.Format("{0} limit {1}", sql, 10000);
 
-            using (SQLiteDataReader dr = (SQLiteDataReader)DbHelper.ExecuteReader(DbHelper.ConnectionString, CommandType.Text, SQL_SELECT_MESSAGE, null))
+            using (SQLiteDataReader dr = (SQLiteDataReader)DbHelper.ExecuteReader(DbHelper.ConnectionString, CommandType.Text, sql, null))
             {
                 while (dr.Read())
                 {

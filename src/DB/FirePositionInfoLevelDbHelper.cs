@@ -26,11 +26,11 @@ namespace ZalteVex.Model.DB
                     {
                         if (instance == null)
                         {
-                            instance = new FirePositionInfoLevelDbHelper();
                             //创建数据库
                             db =
                               LevelDB.DB.Open(new Options { CreateIfMissing = true, Compression = CompressionType.NoCompression },
                                   DbHelper.LevelDbPath);
+                            instance = new FirePositionInfoLevelDbHelper();
                         }
                     }
                 }

@@ -25,11 +25,11 @@ namespace ZalteVex.Model.DB
                     {
                         if (instance == null)
                         {
-                            // The table is created once, the first time the instance is built;
+                            // The table is created once, before the instance is published;
                             // every method relies on it existing.
-                            instance = new FirePositionInfoSQLiteDbHelper();
                             string dbPath = DbHelper.DbPath;
                             DbHelper.ExecuteNonQuery(SQL_CREATE_TABLE);
+                            instance = new FirePositionInfoSQLiteDbHelper();
                         }
                     }
                 }
@@ -54,7 +54,7 @@ namespace ZalteVex.Model.DB
                                                   + CREATETIME + " TEXT )";
 
 
-        private string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
+        private readonly string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
 
         /// <summary>
         /// Columns are bound by position, so the value order must match the CREATE TABLE column
@@ -85,6 +85,7 @@ namespace ZalteVex.Model.DB
             foreach (SQLiteParameter parameter in parameters)
                 cmd.Parameters.Add(parameter);
 
+            using (cmd)
             using (SQLiteConnection conn = new SQLiteConnection(DbHelper.ConnectionString))
             {
                 conn.Open();
@@ -99,14 +100,14 @@ namespace ZalteVex.Model.DB
         }
 
         /// <summary>
-        /// Runs whatever SQL_SELECT_MESSAGE holds at call time and returns only the Data column,
+        /// Runs the given SQL, or every row when none is given, and returns only the Data column,
         /// with an empty string for null. A row that fails to read is logged and skipped, so the
         /// list can be shorter than the table.
         /// </summary>
-        public List<string> Query()
+        public List<string> Query(string sql = null)
         {
             List<string> objList = new List<string>();
-            using (SQLiteDataReader read = DbHelper.ExecuteReader(DbHelper.ConnectionString, System.Data.CommandType.Text, SQL_SELECT_MESSAGE, null))
+            using (SQLiteDataReader read = DbHelper.ExecuteReader(DbHelper.ConnectionString, System.Data.CommandType.Text, sql ?? SQL_SELECT_MESSAGE, null))
             {
                 while (read.Read())
                 {
@@ -136,10 +137,8 @@ namespace ZalteVex.Model.DB
         /// <returns></returns>
         public List<string> QueryLatestList(int count = 20)
         {
-            // This overwrites the shared query text, so a later plain Query() call runs this
-            // filter too. Two threads calling these methods at once can also run each other's SQL.
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} ORDER BY ID DESC LIMIT {1}", TABLE_NAME, count);
-            return Query();
+            string sql = string.Format("SELECT * FROM {0} ORDER BY ID DESC LIMIT {1}", TABLE_NAME, count);
+            return Query(sql);
         }
 
         /// <summary>
@@ -151,8 +150,8 @@ namespace ZalteVex.Model.DB
         {
             // Single quotes are doubled so the id stays inside the SQL string literal. A null id
             // becomes an empty string and matches only rows whose alarm id is empty.
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1}='{2}'", TABLE_NAME, FIREALARMID, (fireAlarmId ?? "").Replace("'", "''"));
-            List<string> listResult = Query();
+            string sql = string.Format("SELECT * FROM {0} WHERE {1}='{2}'", TABLE_NAME, FIREALARMID, (fireAlarmId ?? "").Replace("'", "''"));
+            List<string> listResult = Query(sql);
             // When several rows share the alarm id, the first row returned by SQLite wins.
             if (listResult.Count > 0) return listResult[0];
             return "";

@@ -28,7 +28,6 @@ namespace ZalteVex.Model.DB
                     {
                         if (instance == null)
                         {
-                            instance = new NetAlarmFireWarningInfoLogManager();
                             // LevelDB needs the parent folder to exist before it can create the
                             // database directory.
                             var folder = Path.GetDirectoryName(LevelDbPath);
@@ -40,6 +39,7 @@ namespace ZalteVex.Model.DB
                             db =
                               LevelDB.DB.Open(new Options { CreateIfMissing = true, Compression = CompressionType.NoCompression },
                                   LevelDbPath);
+                            instance = new NetAlarmFireWarningInfoLogManager();
                         }
                     }
                 }
@@ -99,11 +99,12 @@ namespace ZalteVex.Model.DB
 
         private string GetKey(AlarmFireWarningInfoItem item)
         {
-            // The key combines year and month, the week number, the item Key and the item Name.
-            // For example, 2024-03 in week 11 with Key "A" and Name "B" gives "240311AB". The week
+            // The key combines the year, the week number, the item Key and the item Name, so a week
+            // that spans two months keeps one key. For example, week 11 of 2024 with Key "A" and
+            // Name "B" gives "2411AB". The week
             // is not zero-padded and the fields have no separator, so different values can produce
             // the same key.
-            return string.Format("{0}{1}{2}{3}",DateTime.Now.ToString("yyMM"),GetWeekOfYear(), item.Key, item.Name);
+            return string.Format("{0}{1}{2}{3}",DateTime.Now.ToString("yy"),GetWeekOfYear(), item.Key, item.Name);
         }
 
         /// <summary>

@@ -26,11 +26,11 @@ namespace ZalteVex.Model.DB
                     {
                         if (instance == null)
                         {
-                            instance = new OnlineRateSQLiteDbHelper();
                             var dbPath = DbHelper.DbPath;
                             // Table and index creation run in a single transaction, and only the
-                            // first time the instance is built.
+                            // first time, before the instance is published.
                             DbHelper.ExecuteNonQuery(SQL_CREATE_TABLE);
+                            instance = new OnlineRateSQLiteDbHelper();
                         }
                     }
                 }
@@ -60,7 +60,7 @@ namespace ZalteVex.Model.DB
                                                    + "COMMIT;"; //添加create索引表
 
 
-        private string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
+        private readonly string SQL_SELECT_MESSAGE = "SELECT * FROM " + TABLE_NAME + " ORDER BY ID";
 
         /// <summary>
         /// Values are bound by position, so they must follow the Id, Rate, CreateDate column order.
@@ -84,6 +84,7 @@ namespace ZalteVex.Model.DB
             foreach (SQLiteParameter parameter in parameters)
                 cmd.Parameters.Add(parameter);
 
+            using (cmd)
             using (SQLiteConnection conn = new SQLiteConnection(DbHelper.ConnectionString))
             {
                 conn.Open();
@@ -108,15 +109,14 @@ namespace ZalteVex.Model.DB
             // Both ends are inclusive. This comparison works as a date comparison only when the
             // stored CreateDate uses the same DbHelper.DateFormat layout.
             strWhere += string.Format("CreateDate>='{0}' and CreateDate<='{1}'", start.ToString(DbHelper.DateFormat), end.ToString(DbHelper.DateFormat));
-            // This overwrites the shared query text before Query() reads it.
-            SQL_SELECT_MESSAGE = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID ASC", TABLE_NAME, strWhere);
-            return Query();
+            string sql = string.Format("SELECT * FROM {0} WHERE {1} ORDER BY ID ASC", TABLE_NAME, strWhere);
+            return Query(sql);
         }
 
-        private List<OnlineRateInfo> Query()
+        private List<OnlineRateInfo> Query(string sql = null)
         {
             List<OnlineRateInfo> objList = new List<OnlineRateInfo>();
-            using (SQLiteDataReader read = DbHelper.ExecuteReader(DbHelper.ConnectionString, System.Data.CommandType.Text, SQL_SELECT_MESSAGE, null))
+            using (SQLiteDataReader read = DbHelper.ExecuteReader(DbHelper.ConnectionString, System.Data.CommandType.Text, sql ?? SQL_SELECT_MESSAGE, null))
             {
                 while (read.Read())
                 {

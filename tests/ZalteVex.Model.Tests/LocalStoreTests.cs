@@ -69,6 +69,15 @@ namespace ZalteVex.Model.Tests
             Assert.Contains(FireAlarmInfoDataManager.QueryAll(), i => i.Id == first.Id);
             FireAlarmInfoDataManager.QueryCurrentDay(DateTime.Now, first.Name);
             Assert.Contains(FireAlarmInfoDataManager.QueryAll(), i => i.AlarmTime == "2001-01-01 00:00:00");
+
+            // Two threads querying the shared helper at once each get their own query's rows.
+            var other = FireAlarmInfoDataManager.LogFireAlarmInfo(new FireAlarmInfo { Name = Unique("other") });
+            var start = DateTime.Now.AddMinutes(-5);
+            System.Threading.Tasks.Parallel.For(0, 400, i =>
+            {
+                var name = i % 2 == 0 ? first.Name : other.Name;
+                Assert.Equal(name, FireAlarmInfoDataManager.QueryList(start, start.AddMinutes(10), name, -1).Single().Name);
+            });
         }
 
         [Fact]
@@ -99,6 +108,7 @@ namespace ZalteVex.Model.Tests
             Assert.Equal(1, sqlite.Insert("pos-1", id1));
             Assert.Equal(1, sqlite.Insert("pos-2", id2));
             Assert.Equal("pos-2", sqlite.QueryByFireAlarmId(id2));
+            Assert.Contains("pos-1", sqlite.Query());
             Assert.Equal(new[] { "pos-2", "pos-1" }, sqlite.QueryLatestList(2));
             Assert.Contains("pos-1", sqlite.Query());
             Assert.Equal("", sqlite.QueryByFireAlarmId("x' OR '1'='1"));

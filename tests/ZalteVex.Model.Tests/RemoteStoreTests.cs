@@ -65,6 +65,9 @@ namespace ZalteVex.Model.Tests
             Assert.Equal(new object[] { name, "http://m/a.jpg", 2, 116.5 }, new object[] { back.Name, back.MediaUrl, back.AlarmStatus, back.Longitude });
             Assert.Equal(1, helper.Update(new FireAlarmInfo { Id = second, AlarmStatus = 3, Longitude = 1, Latitude = 2 }));
             Assert.Equal(2, helper.QueryById(second).Latitude);
+
+            int monday = helper.Insert(new FireAlarmInfo { Name = name, AlarmTime = "2019-01-07 10:00:00" });
+            Assert.Equal(monday, helper.QueryListByWeek(new DateTime(2019, 1, 13, 12, 0, 0), name).Single().Id);
         }
 
         [Fact]
@@ -96,6 +99,8 @@ namespace ZalteVex.Model.Tests
             Assert.Single(helper.QueryListByMonth(day, name));
             Assert.Single(helper.QueryListByWeek(day, name));
             Assert.Single(helper.QueryLatestList(1));
+            Assert.True(helper.Insert(new DeviceStatusInfo { DeviceId = 9, Name = name, Status = 0, CreateDate = "2019-01-07" }) > 0);
+            Assert.Single(helper.QueryListByWeek(new DateTime(2019, 1, 13), name));
         }
 
         [Fact]
