@@ -36,12 +36,12 @@ namespace ZalteVex.Model.VideoSurveillance
             PTZInfo ptz = new PTZInfo();
             ptz.PTZZoom = 12;
             int idx = AlarmData.IndexOf("云台回传信息:");
-            // Requires idx > 0, so a marker at the very start of the text is treated as not found.
-            if (idx > 0)
+            // A marker at the very start of the text (idx 0) counts as found.
+            if (idx >= 0)
             {
-                // Skips one extra character after the marker. For example, with "云台回传信息: 1234,56"
-                // the remainder is "1234,56".
-                string str = AlarmData.Substring(idx + "云台回传信息:".Length + 1);
+                // The remainder starts right after the marker. For example, with "云台回传信息: 1234,56"
+                // it is " 1234,56"; the space before a number is allowed by TryParse.
+                string str = AlarmData.Substring(idx + "云台回传信息:".Length);
                 var tmp = str.Split(new[] { "," },StringSplitOptions.RemoveEmptyEntries);
                 // Two values give pan and tilt; three also give zoom. Any field that fails to
                 // parse keeps its default.

@@ -132,10 +132,10 @@ namespace ZalteVex.Model.VideoSurveillance
             {
                 resultId = AlarmInfoDbHelper.Instance.Insert(dataEntity);
 
-                // When the insert reports -1, the current cache count is used as the Id. With 20
-                // items cached the Id becomes 20, which can collide with a real database Id;
-                // TryAdd then leaves the earlier entry in place.
+                // When the insert reports -1, the current cache count is used as the Id, or the
+                // next one that no cached entry holds, so TryAdd does not drop the alarm.
                 dataEntity.Id = (resultId == -1) ? data.Count : resultId;
+                while (resultId == -1 && data.ContainsKey(dataEntity.Id)) dataEntity.Id++;
 
                 data.TryAdd(dataEntity.Id, dataEntity);
                 // IsAddNew is set only for a positive database Id. It is set before the event is

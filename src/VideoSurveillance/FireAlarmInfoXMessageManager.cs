@@ -65,9 +65,9 @@ namespace ZalteVex.Model.VideoSurveillance
 
                         if (info != null)
                         {
-                            // msg.user being null would throw here; the outer catch logs it and no
-                            // event is raised.
-                            Log.Write(Developers.EventReport, string.Format("接收到报警:id={0} data={1} alarmTime={2} account={3}", info.Id, info.AlarmData, info.AlarmTime, msg.user.account));
+                            // A message without a user logs an empty account and still raises the
+                            // event.
+                            Log.Write(Developers.EventReport, string.Format("接收到报警:id={0} data={1} alarmTime={2} account={3}", info.Id, info.AlarmData, info.AlarmTime, msg.user?.account));
                             OnFireAlarmInfoReceived(new FireAlarmInfoIMMessageEventArgs() { Data = msg, Tag = info });
                         }
                     }
@@ -81,7 +81,7 @@ namespace ZalteVex.Model.VideoSurveillance
                         var info = msg.custom;
                         if (info != null)
                         {
-                            Log.Write(Developers.EventReport, string.Format("接收到报警:id={0} data={1} alarmTime={2} account={3}", info.Id, info.AlarmData, info.AlarmTime, msg.user.account));
+                            Log.Write(Developers.EventReport, string.Format("接收到报警:id={0} data={1} alarmTime={2} account={3}", info.Id, info.AlarmData, info.AlarmTime, msg.user?.account));
                             OnFireAlarmInfoReceived(new FireAlarmInfoIMMessageEventArgs() { Data = msg, Tag = info });
                         }
                     }

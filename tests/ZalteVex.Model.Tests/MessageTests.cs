@@ -121,6 +121,7 @@ namespace ZalteVex.Model.Tests
             {
                 host.Deliver(Alarm.Replace("TYPE", "30"));
                 host.Deliver(Alarm.Replace("TYPE", "31"));
+                host.Deliver(Alarm.Replace("TYPE", "31").Replace("\"user\":{\"account\":\"ops\"},", ""));
                 host.Deliver(Alarm.Replace("TYPE", "32"));
                 host.Deliver(Alarm.Replace("TYPE", "300"));
                 host.Deliver("{\"id\":\"m\",\"type\":30,\"user\":{\"account\":\"ops\"}}");
@@ -130,7 +131,7 @@ namespace ZalteVex.Model.Tests
             {
                 FireAlarmInfoXMessageManager.Instance.FireAlarmInfoReceived -= handler;
             }
-            Assert.Equal(new[] { "30:cam", "31:cam" }, received);
+            Assert.Equal(new[] { "30:cam", "31:cam", "31:cam" }, received);
         }
 
         [Fact]

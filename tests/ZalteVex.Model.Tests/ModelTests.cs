@@ -29,6 +29,7 @@ namespace ZalteVex.Model.Tests
         [InlineData("相机A 云台回传信息: 1234,x", 1234, 0, 12)]
         [InlineData("相机A 云台回传信息: 1,2,3,4", 0, 0, 12)]
         [InlineData("no marker here", 0, 0, 12)]
+        [InlineData("相机A 云台回传信息:", 0, 0, 12)]
         [InlineData("", 0, 0, 0)]
         public void ComputePTZ_FallsBackOnMalformedText(string data, int pan, int tilt, int zoom)
         {
