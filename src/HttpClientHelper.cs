@@ -44,29 +44,23 @@ namespace ZalteVex.Model
             req.Headers = myWebHeaderCollection;
             req.ContentLength = bodys.Length;
             req.ContentType = "application/json; charset=utf-8";
-            Stream reqStream;
             try
             {
-                reqStream = req.GetRequestStream();
-                reqStream.Write(bodys, 0, bodys.Length);
-                reqStream.Close();
+                using (Stream reqStream = req.GetRequestStream())
+                    reqStream.Write(bodys, 0, bodys.Length);
             }
             catch (Exception ex)
             {
                 return ex.Message;
             }
-            HttpWebResponse wr;
-            StreamReader sr;
             string result;
             try
             {
                 // A non-success HTTP status throws a WebException, so it comes back as a message
-                // with iss false.
-                wr = (HttpWebResponse)req.GetResponse();
-                sr = new StreamReader(wr.GetResponseStream(), UTF8Encoding.UTF8);
-                result = sr.ReadToEnd();
-                wr.Close();
-                sr.Close();
+                // with iss false. The response is closed also when reading its body fails.
+                using (HttpWebResponse wr = (HttpWebResponse)req.GetResponse())
+                using (StreamReader sr = new StreamReader(wr.GetResponseStream(), UTF8Encoding.UTF8))
+                    result = sr.ReadToEnd();
                 iss = true;
                 return result;
             }
@@ -97,12 +91,11 @@ namespace ZalteVex.Model
             //发送请求并获取响应
             try
             {
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                string resphon;
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 //获取响应的内容
-                StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                string resphon = reader.ReadToEnd();
-                response.Close();
-                reader.Close();
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                    resphon = reader.ReadToEnd();
                 iss = true;
                 return resphon;
             }

@@ -13,8 +13,8 @@ namespace ZalteVex.Model
         public static string GetMacAddress( )
         {
             string macAddress = "";   
-                ManagementClass managementClass = new ManagementClass("Win32_NetworkAdapterConfiguration");   
-                ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();   
+                using (ManagementClass managementClass = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection managementObjectCollection = managementClass.GetInstances())
                 foreach (ManagementObject managementObject in managementObjectCollection) {   
                     if ((bool) managementObject["IPEnabled"]) {     
                         macAddress =  managementObject["MacAddress"].ToString();   

@@ -53,7 +53,7 @@ namespace ZalteVex.Model
             {
                 return 1;
             }
-            else if (extension == ".mp4" || extension == ".avi" || extension == ".mov" || extension == ".kmv" || extension == ".mpeg" || extension == ".mpg" || extension == ".flv")
+            else if (extension == ".mp4" || extension == ".avi" || extension == ".mov" || extension == ".mkv" || extension == ".mpeg" || extension == ".mpg" || extension == ".flv")
             {
                 return 2;
             }

@@ -287,7 +287,7 @@ namespace ZalteVex.Model.BaseInfo
                 // Every failure, whether a bad cast or an unparsable time string, surfaces as a
                 // plain Exception with this message. Callers of Sort() receive it wrapped in
                 // InvalidOperationException.
-                throw new Exception("比较异常", ex.InnerException);
+                throw new Exception("比较异常", ex);
             }
         }
         /// <summary>

@@ -8,7 +8,7 @@ using System.Net.NetworkInformation;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string path;
 
@@ -36,9 +36,13 @@ namespace System.Management
             var bytes = address.GetAddressBytes();
             return bytes.Length == 0 ? null : string.Join(":", bytes.Select(b => b.ToString("X2")));
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -50,6 +54,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -76,6 +76,7 @@ namespace ZalteVex.Model.Tests
             Assert.Equal(1, list[0].fileType);
             Assert.Equal("http://h/a/thumb_clip.jpg", list[1].fileThumbUrl);
             Assert.Equal(2, list[1].fileType);
+            Assert.Equal(2, MediaFileInfoHelper.GetMediaType("x.mkv"));
             Assert.Equal(3, MediaFileInfoHelper.GetMediaType("x.wav"));
             Assert.Equal(-1, MediaFileInfoHelper.GetMediaType("x.txt"));
             Assert.Empty(MediaFileInfoHelper.GetList(null));
