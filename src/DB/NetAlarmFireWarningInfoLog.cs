@@ -101,9 +101,8 @@ namespace ZalteVex.Model.DB
         {
             // The key combines the year, the week number, the item Key and the item Name, so a week
             // that spans two months keeps one key. For example, week 11 of 2024 with Key "A" and
-            // Name "B" gives "2411AB". The week
-            // is not zero-padded and the fields have no separator, so different values can produce
-            // the same key.
+            // Name "B" gives "2411AB". The week is not zero-padded and the fields have no
+            // separator, so different values can produce the same key.
             return string.Format("{0}{1}{2}{3}",DateTime.Now.ToString("yy"),GetWeekOfYear(), item.Key, item.Name);
         }
 
